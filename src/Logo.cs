@@ -50,6 +50,8 @@ namespace LogoChanger
 
             // Find our logo object
             LogoObject = GameObject.Find("/GuiRoot/GUI/StartGui/Menu/LOGO");
+            if (LogoObject == null)
+                return;  // Not shown yet, or hidden.
             
             // If we aren't using the right sprite, update it!
             if (LogoObject.GetComponent<Image>().sprite != this.sprite)

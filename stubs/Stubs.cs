@@ -74,11 +74,11 @@ namespace UnityEngine.UI
 // The game's part: the scene with its LOGO Image, the plugin created as BepInEx does, Awake then Update called as Unity does.
 public static class Game
 {
-    public static Image Run(string scene)
+    public static Image Run(string scene, bool menuShown = true)
     {
         SceneManager.Active = new(scene);
         var logo = new Image();
-        GameObject.Scene["/GuiRoot/GUI/StartGui/Menu/LOGO"] = new(logo);
+        GameObject.Scene["/GuiRoot/GUI/StartGui/Menu/LOGO"] = menuShown ? new(logo) : null;
         var plugin = new LogoChanger.Logo();
         foreach (var step in new[] { "Awake", "Update" })
             typeof(LogoChanger.Logo).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plugin, null);

@@ -13,6 +13,7 @@ public class LogoTests
         Directory.SetCurrentDirectory(AppContext.GetData("EntryPointFileDirectoryPath") + "/../example");
         Assert.Equal(new Rect(0, 0, 40, 16), Game.Run("start").sprite.rect);
         Assert.Null(Game.Run("main").sprite);
+        Game.Run("start", menuShown: false);
     }
 
     [Fact]
