@@ -56,8 +56,7 @@ namespace LogoChanger
             // If we aren't using the right sprite, update it!
             if (LogoObject.GetComponent<Image>().sprite != this.sprite)
             {
-                var img = LogoObject.GetComponent<Image>();
-                img.sprite = this.sprite;
+                LogoObject.GetComponent<Image>().sprite = this.sprite;
             }
         }
     }
